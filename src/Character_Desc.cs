@@ -209,11 +209,12 @@ namespace CreateNpcStalker
 					{
 						Character_Desc_Data Data = new Character_Desc_Data();
 						Data.ID = Main.Args('"', TSt, '"')[0];
-						// Attributes are found by their space-separated position on the tag line,
-						// not by name.
-						if (TSt.Split(' ')[1].StartsWith("no_random"))
+						// The attribute after the id is found by its space-separated position on
+						// the tag line, not by name. Its value is the second quoted one, which
+						// may be empty.
+						if (TSt.Split(' ')[2].StartsWith("no_random"))
 						{
-							Data.NoRandom = Main.Args('"', TSt, '"')[2];
+							Data.NoRandom = TSt.Split('"')[3];
 						}
 						if (TSt.Split(' ')[2].StartsWith("team_default"))
 						{

@@ -270,6 +270,9 @@ namespace CreateNpcStalker
             List<string> temp = new List<string>();
             for (int i = 0; i < listBox2.Items.Count; i++) temp.Add(listBox2.Items[i].ToString());
             DataMain.GetCharacter().Dialogs = temp;
+            List<string> include = new List<string>();
+            for (int i = 0; i < listBox3.Items.Count; i++) include.Add(listBox3.Items[i].ToString());
+            DataMain.GetCharacter().Include = include;
             // Nothing reaches the files until this call. The setters above only change DataMain in
             // memory.
             DataMain.Save();
@@ -1085,6 +1088,7 @@ namespace CreateNpcStalker
             this.Name = "Main";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Npc Stalker ToolKit";
+            this.MouseDown += new MouseEventHandler(this.Main_MouseDown);
             ((ISupportInitialize)(this.MinMoney)).EndInit();
             ((ISupportInitialize)(this.MaxMoney)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
