@@ -28,7 +28,6 @@ namespace CreateNpcStalker
         public Projects()
         {
             InitializeComponent();
-            this.Text = string.Format("Npc Stalker ToolKit {0}", Program.Version);
             LoadProjects();
         }
 
