@@ -71,7 +71,7 @@ namespace CreateNpcStalker
             CreateProject createProject = new CreateProject();
             if (createProject.ShowDialog(this) == DialogResult.OK)
             {
-                LoadProjects();
+                // The list is hidden while Main is open and read again when it returns OK.
                 OpenProject(createProject.project);
             }
         }
