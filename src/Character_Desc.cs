@@ -30,7 +30,7 @@ namespace CreateNpcStalker
 		public string Save()
 		{
 			string Text = "";
-			Text += @"<?xml version='1.0' encoding=""windows - 1251""?>" + Environment.NewLine + Environment.NewLine + "<xml>" + Environment.NewLine;
+			Text += @"<?xml version='1.0' encoding=""windows-1251""?>" + Environment.NewLine + Environment.NewLine + "<xml>" + Environment.NewLine;
 			Text += $@"<!-- Editing CreateNpcStalker (V: {Program.Version}) [Author: Ivan Petrov]-->{Environment.NewLine}{Environment.NewLine}";
 			for (int Desc_id = 0; Desc_id < Character_Desc_List.Count; Desc_id++)
 			{
@@ -211,12 +211,12 @@ namespace CreateNpcStalker
 						Data.ID = Main.Args('"', TSt, '"')[0];
 						// The attribute after the id is found by its space-separated position on
 						// the tag line, not by name. Its value is the second quoted one, which
-						// may be empty.
-						if (TSt.Split(' ')[2].StartsWith("no_random"))
+						// may be empty. A tag with the id alone has neither attribute.
+						if (TSt.Split(' ').Length > 2 && TSt.Split(' ')[2].StartsWith("no_random"))
 						{
 							Data.NoRandom = TSt.Split('"')[3];
 						}
-						if (TSt.Split(' ')[2].StartsWith("team_default"))
+						if (TSt.Split(' ').Length > 2 && TSt.Split(' ')[2].StartsWith("team_default"))
 						{
 							Data.Team_Default = Main.Args('"', TSt, '"')[2];
 						}

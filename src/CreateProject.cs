@@ -224,9 +224,14 @@ namespace CreateNpcStalker
                     bio_name.bio_Name_Datas.Add(new Bio_Name.Bio_Name_Data(textBox3.Text + "_name", "Введите имя Npc"));
                     bio_name.bio_Name_Datas.Add(new Bio_Name.Bio_Name_Data(textBox3.Text + "_bio", "Введите биографию npc"));
                     // The last existing entry is the template for sound config, icon, supplies,
-                    // visual and include. An empty list makes this index throw. The picker only
-                    // accepts files with more than one entry, but the path box can also be typed
-                    // into.
+                    // visual and include. The picker only accepts files with more than one entry,
+                    // but the path box can also be typed into, so a file with none is refused
+                    // here with the picker's message.
+                    if (desc.Character_Desc_List.Count == 0)
+                    {
+                        MessageBox.Show(this, "Выберите файл куда прописать npc!\nПример: \"character_desc_escape.xml\"", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     var last = desc.Character_Desc_List[desc.Character_Desc_List.Count - 1];
                     desc.Character_Desc_List.Add(new Character_Desc.Character_Desc_Data
                     {
@@ -436,6 +441,11 @@ namespace CreateNpcStalker
 
                     bio_name.bio_Name_Datas.Add(new Bio_Name.Bio_Name_Data(textBox3.Text + "_name", "Введите имя Npc"));
                     bio_name.bio_Name_Datas.Add(new Bio_Name.Bio_Name_Data(textBox3.Text + "_bio", "Введите биографию npc"));
+                    if (desc.Character_Desc_List.Count == 0)
+                    {
+                        MessageBox.Show(this, "Выберите файл куда прописать npc!\nПример: \"character_desc_escape.xml\"", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     var last = desc.Character_Desc_List[desc.Character_Desc_List.Count - 1];
                     desc.Character_Desc_List.Add(new Character_Desc.Character_Desc_Data
                     {
@@ -636,7 +646,7 @@ namespace CreateNpcStalker
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(188, 20);
             this.textBox3.TabIndex = 2;
-            this.textBox3.KeyUp += new KeyEventHandler(this.textBox3_KeyUp);
+            this.textBox3.KeyDown += new KeyEventHandler(this.textBox3_KeyUp);
             // 
             // ButtCreate
             // 

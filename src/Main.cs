@@ -210,8 +210,8 @@ namespace CreateNpcStalker
                 TextRank.Text = DataMain.GetCharacter().Rank;
                 TextReputation.Text = DataMain.GetCharacter().Reputation;
                 // Parsing a non-number throws, and so does a value outside the control's range.
-                // MinMoney keeps the NumericUpDown default of 0–100, and MaxMoney allows
-                // 100–100000000. The catch below then leaves every later field and list unloaded.
+                // MinMoney allows 0–100000000, and MaxMoney allows 100–100000000. The catch below
+                // then leaves every later field and list unloaded.
                 MinMoney.Value = decimal.Parse(DataMain.GetCharacter().MinMoney);
                 MaxMoney.Value = decimal.Parse(DataMain.GetCharacter().MaxMoney);
                 // Only "0" and "1" are accepted. Any other value shows the message and leaves the
@@ -712,6 +712,7 @@ namespace CreateNpcStalker
             this.MinMoney.BorderStyle = BorderStyle.FixedSingle;
             this.MinMoney.ForeColor = Color.White;
             this.MinMoney.Location = new Point(69, 326);
+            this.MinMoney.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.MinMoney.Name = "MinMoney";
             this.MinMoney.Size = new Size(62, 20);
             this.MinMoney.TabIndex = 7;

@@ -31,7 +31,7 @@ namespace CreateNpcStalker
             string tmp = "";
             // Save replaces the whole file: a header, one block per entry in list order, then a
             // footer carrying Program.Version.
-            tmp = string.Format("<?xml version='1.0' encoding=\"UTF - 8\"?>{0}{1}<xml>{2}<!-- Editing CreateNpcStalker (V: {3}) [Author: Alex Smith]-->{4}", Environment.NewLine, Environment.NewLine, Environment.NewLine, Program.Version, Environment.NewLine);
+            tmp = string.Format("<?xml version='1.0' encoding=\"UTF-8\"?>{0}{1}<xml>{2}<!-- Editing CreateNpcStalker (V: {3}) [Author: Alex Smith]-->{4}", Environment.NewLine, Environment.NewLine, Environment.NewLine, Program.Version, Environment.NewLine);
             for(int i = 0; i < DataNpcs.Count;i ++)
             {
                 tmp += "\t<character id=\"" + this.DataNpcs[i].ID + "\">"+Environment.NewLine;

@@ -46,15 +46,15 @@ namespace CreateNpcStalker
                 Directory.CreateDirectory(dib.FullName);
             }
             // Existing files are overwritten. An IOException is shown, and copying then continues
-            // with the subfolders.
-            try {
-                foreach (FileInfo fi in dia.GetFiles())
-                {
+            // with the next file.
+            foreach (FileInfo fi in dia.GetFiles())
+            {
+                try {
                     fi.CopyTo(Path.Combine(dib.ToString(), fi.Name), true);
                 }
-            }
-            catch (IOException ie){
-                MessageBox.Show(ie.Message);
+                catch (IOException ie){
+                    MessageBox.Show(ie.Message);
+                }
             }
 
             DirectoryInfo nextTargetSubDir;

@@ -37,9 +37,9 @@ namespace CreateNpcStalker
             tmp += Environment.NewLine + Environment.NewLine;
             for (int i = 0; i < Sections.Count; i++)
             {
-                // The header is written as [id]:hal, which is the form GetAllData_Sections expects
-                // to read.
-                tmp += "[" + Sections[i].ID + "]:" + Sections[i].Hal + Environment.NewLine;
+                // The header is written as [id]:hal, or as [id] when hal is empty, the two forms
+                // GetAllData_Sections reads.
+                tmp += "[" + Sections[i].ID + "]" + (string.IsNullOrEmpty(Sections[i].Hal) ? "" : ":" + Sections[i].Hal) + Environment.NewLine;
                 tmp += "$spawn   \t\t\t= \"" + Sections[i].Spawn + "\"" + Environment.NewLine;
                 tmp += "character_profile   = " + Sections[i].Character_Profile + Environment.NewLine;
                 // Optional keys are written only when non-blank, matching the "" that loading
@@ -88,10 +88,10 @@ namespace CreateNpcStalker
                     string tmp = Main.DeleteStart(' ', arrayString[i].Replace("\t", "").Replace("\r", ""));
                     if(tmp.StartsWith("["))
                     {
-                        // Every header needs a colon, because "[id]" alone makes index 1 throw.
-                        // Example: "[npc_1]:base" gives id npc_1 and hal base.
+                        // Example: "[npc_1]:base" gives id npc_1 and hal base. A header with no
+                        // colon, such as "[npc_1]", gives an empty hal.
                         string id = tmp.Split(':')[0].Replace("[", "").Replace("]", "");
-                        string hal = tmp.Split(':')[1];
+                        string hal = tmp.Contains(":") ? tmp.Split(':')[1] : "";
                         string spawn = "";
                         string character = "";
                         string spec_rank = "";

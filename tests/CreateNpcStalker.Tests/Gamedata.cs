@@ -38,7 +38,7 @@ namespace CreateNpcStalker.Tests
             "\t<specific_character id=\"esc_wolf\" team_default = \"1\">\n" +
             "\t\t<name>esc_wolf_name</name>\n\t\t<bio>esc_wolf_bio</bio>\n\t\t<class>esc_wolf</class>\n" +
             "\t\t<community>stalker</community>\n\t\t<rank>400</rank>\n\t\t<reputation>20</reputation>\n" +
-            "\t\t<visual>actors\\stalker_neutral\\stalker_neutral2</visual>\n\t\t<money min=\"100\" max=\"2000\" infinitive=\"1\"/>\n" +
+            "\t\t<visual>actors\\stalker_neutral\\stalker_neutral2</visual>\n\t\t<money min=\"300\" max=\"2000\" infinitive=\"1\"/>\n" +
             "\t\t<crouch_type>-1</crouch_type>\n" +
             "\t\t<supplies>\n\t\t\t[spawn] \\n\n\t\t\twpn_ak74 \\n\n\t\t</supplies>\n" +
             "#include \"gameplay\\character_dialogs.xml\"\n" +
@@ -56,7 +56,7 @@ namespace CreateNpcStalker.Tests
                 "\t<string id=\"esc_wolf_name\">\n\t\t<text>Волк</text>\n\t</string>\n" +
                 "\t<string id=\"esc_wolf_bio\">\n\t\t<text>Опытный сталкер.</text>\n\t</string>\n</string_table>\n");
             Write(Spawn, "#include \"spawn_sections_escape.ltx\"\n\n[esc_fanat]:stalker\n$spawn = \"respawn\\esc_fanat\"\ncharacter_profile = esc_fanat\nspec_rank = regular\ncommunity = stalker\n\n" +
-                "[esc_wolf]:stalker\n$spawn = \"respawn\\esc_wolf\"\ncharacter_profile = esc_wolf\ncommunity = stalker\n");
+                "[esc_wolf]\n$spawn = \"respawn\\esc_wolf\"\ncharacter_profile = esc_wolf\ncommunity = stalker\n");
             Directory.CreateDirectory(ProjectsFolder);
         }
 

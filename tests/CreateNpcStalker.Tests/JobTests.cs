@@ -117,6 +117,7 @@ namespace CreateNpcStalker.Tests
             Assert.Equal("10", Find<TextBox>(main, "TextReputation").Text);
             Assert.Equal(50, Find<NumericUpDown>(main, "MinMoney").Value);
             Assert.Equal(500, Find<NumericUpDown>(main, "MaxMoney").Value);
+            Assert.Equal(300, Find<NumericUpDown>(new Main(data.ProjectFor("esc_wolf"), data.ProjectFor("esc_wolf").Paths), "MinMoney").Value);
             Assert.Equal(new[] { "wpn_pm ", "ammo_9x18_fmj = 2 " }, Items(main, "listBox1"));
             Assert.Equal(new[] { "<start_dialog>esc_fanat_start</start_dialog>", "<actor_dialog>dm_hello_dialog</actor_dialog>" }, Items(main, "listBox2"));
             Assert.Equal(new[] { "#include \"gameplay\\character_criticals.xml\"" }, Items(main, "listBox3"));

@@ -78,6 +78,9 @@ namespace CreateNpcStalker.Tests
                 Assert.Equal(desc.Character_Desc_List[0].Supplies, read[0].Supplies);
                 Assert.Equal(new[] { "#include \"gameplay\\character_criticals.xml\"" }, read[0].Include);
                 Assert.Equal(new[] { "50", "500", "0" }, new[] { read[0].MinMoney, read[0].MaxMoney, read[0].infinitiveMoney });
+
+                File.WriteAllText(data.Character, CharacterText.Replace("\"esc_wolf\" team_default = \"1\"", "\"esc_wolf\""), Cp1251);
+                Assert.Equal("esc_wolf_name", new Character_Desc(data.Character).Character_Desc_List[1].Name);
             }
         }
 
@@ -90,8 +93,9 @@ namespace CreateNpcStalker.Tests
                 File.WriteAllText(data.Spawn, spawn.Save(), Cp1251);
                 var sections = new Spawn_Sections(data.Spawn);
                 Assert.Equal(new[] { "#include \"spawn_sections_escape.ltx\"" }, sections.Include);
-                Assert.Equal(new[] { "esc_fanat|stalker|respawn\\esc_fanat|esc_fanat|regular|stalker", "esc_wolf|stalker|respawn\\esc_wolf|esc_wolf||stalker" },
+                Assert.Equal(new[] { "esc_fanat|stalker|respawn\\esc_fanat|esc_fanat|regular|stalker", "esc_wolf||respawn\\esc_wolf|esc_wolf||stalker" },
                     sections.Sections.Select(s => string.Join("|", s.ID, s.Hal, s.Spawn, s.Character_Profile, s.Spec_Rank, s.Community)));
+                Assert.DoesNotContain("[esc_wolf]:", Read(data.Spawn));
                 Assert.DoesNotContain("spec_rank", Read(data.Spawn).Split(new[] { "[esc_wolf]" }, System.StringSplitOptions.None)[1]);
 
                 var profile = new Npc_Profile(data.Profile);
