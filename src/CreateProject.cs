@@ -323,7 +323,7 @@ namespace CreateNpcStalker
         /// to one flow has to be made in the other as well. The only extra step here shows the
         /// template's sound config before saving.
         /// </summary>
-        private void textBox3_KeyUp(object sender, KeyEventArgs e)
+        private void textBox3_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter && !string.IsNullOrWhiteSpace(textBox1.Text) && !string.IsNullOrWhiteSpace(textBox2.Text) && !string.IsNullOrWhiteSpace(textBox3.Text))
             {
@@ -646,7 +646,7 @@ namespace CreateNpcStalker
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(188, 20);
             this.textBox3.TabIndex = 2;
-            this.textBox3.KeyDown += new KeyEventHandler(this.textBox3_KeyUp);
+            this.textBox3.KeyDown += new KeyEventHandler(this.textBox3_KeyDown);
             // 
             // ButtCreate
             // 
