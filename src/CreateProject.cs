@@ -263,7 +263,7 @@ namespace CreateNpcStalker
                     {
                         ID = textBox3.Text,
                         Character_Profile = textBox3.Text,
-                        Hal = "stalker",
+                        Parent = "stalker",
                         Spawn = "respawn\\" + textBox3.Text,
                         Community = "stalker",
                         Spec_Rank = "novice"
@@ -479,7 +479,7 @@ namespace CreateNpcStalker
                     {
                         ID = textBox3.Text,
                         Character_Profile = textBox3.Text,
-                        Hal = "stalker",
+                        Parent = "stalker",
                         Spawn = "respawn\\" + textBox3.Text,
                         Community = "stalker",
                         Spec_Rank = "novice"

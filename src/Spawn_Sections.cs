@@ -37,9 +37,9 @@ namespace CreateNpcStalker
             tmp += Environment.NewLine + Environment.NewLine;
             for (int i = 0; i < Sections.Count; i++)
             {
-                // The header is written as [id]:hal, or as [id] when hal is empty, the two forms
-                // GetAllData_Sections reads.
-                tmp += "[" + Sections[i].ID + "]" + (string.IsNullOrEmpty(Sections[i].Hal) ? "" : ":" + Sections[i].Hal) + Environment.NewLine;
+                // The header is written as [id]:parent, or as [id] when parent is empty, the two
+                // forms GetAllData_Sections reads.
+                tmp += "[" + Sections[i].ID + "]" + (string.IsNullOrEmpty(Sections[i].Parent) ? "" : ":" + Sections[i].Parent) + Environment.NewLine;
                 tmp += "$spawn   \t\t\t= \"" + Sections[i].Spawn + "\"" + Environment.NewLine;
                 tmp += "character_profile   = " + Sections[i].Character_Profile + Environment.NewLine;
                 // Optional keys are written only when non-blank, matching the "" that loading
@@ -58,7 +58,7 @@ namespace CreateNpcStalker
         public class Data_Sections
         {
             public string ID;
-            public string Hal;
+            public string Parent;
             public string Spawn;
             public string Character_Profile;
             public string Spec_Rank;
@@ -68,10 +68,10 @@ namespace CreateNpcStalker
             {
 
             }
-            public Data_Sections(string id,string hal,string spawn,string character,string spec_rank,string community,string Custom_data)
+            public Data_Sections(string id,string parent,string spawn,string character,string spec_rank,string community,string Custom_data)
             {
                 this.ID = id;
-                this.Hal = hal;
+                this.Parent = parent;
                 this.Spawn = spawn;
                 this.Character_Profile = character;
                 this.Spec_Rank = spec_rank;
@@ -88,10 +88,10 @@ namespace CreateNpcStalker
                     string tmp = Main.DeleteStart(' ', arrayString[i].Replace("\t", "").Replace("\r", ""));
                     if(tmp.StartsWith("["))
                     {
-                        // Example: "[npc_1]:base" gives id npc_1 and hal base. A header with no
-                        // colon, such as "[npc_1]", gives an empty hal.
+                        // Example: "[npc_1]:base" gives id npc_1 and parent base. A header with no
+                        // colon, such as "[npc_1]", gives an empty parent.
                         string id = tmp.Split(':')[0].Replace("[", "").Replace("]", "");
-                        string hal = tmp.Contains(":") ? tmp.Split(':')[1] : "";
+                        string parent = tmp.Contains(":") ? tmp.Split(':')[1] : "";
                         string spawn = "";
                         string character = "";
                         string spec_rank = "";
@@ -135,7 +135,7 @@ namespace CreateNpcStalker
                                 break;
                             }
                         }
-                        Data_Sections sections = new Data_Sections(id,hal,spawn,character,spec_rank,community,custom_data);
+                        Data_Sections sections = new Data_Sections(id,parent,spawn,character,spec_rank,community,custom_data);
                         data.Add(sections);
                     }
                 }

@@ -94,7 +94,7 @@ namespace CreateNpcStalker.Tests
                 var sections = new Spawn_Sections(data.Spawn);
                 Assert.Equal(new[] { "#include \"spawn_sections_escape.ltx\"" }, sections.Include);
                 Assert.Equal(new[] { "esc_fanat|stalker|respawn\\esc_fanat|esc_fanat|regular|stalker", "esc_wolf||respawn\\esc_wolf|esc_wolf||stalker" },
-                    sections.Sections.Select(s => string.Join("|", s.ID, s.Hal, s.Spawn, s.Character_Profile, s.Spec_Rank, s.Community)));
+                    sections.Sections.Select(s => string.Join("|", s.ID, s.Parent, s.Spawn, s.Character_Profile, s.Spec_Rank, s.Community)));
                 Assert.DoesNotContain("[esc_wolf]:", Read(data.Spawn));
                 Assert.DoesNotContain("spec_rank", Read(data.Spawn).Split(new[] { "[esc_wolf]" }, System.StringSplitOptions.None)[1]);
 
