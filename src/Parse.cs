@@ -11,60 +11,60 @@ namespace CreateNpcStalker
         /// </summary>
         public static string ParseIn(string str)
         {
-            string STR = "";
-            string[] STRs = _Parse(str).Split(OneChar);
+            string result = "";
+            string[] codes = ToCharCodes(str).Split(OneChar);
 
-            for(int I = 0;I < STRs.Length; I++)
+            for(int i = 0;i < codes.Length; i++)
             {
                 string tmp = "";
 
-                for(int r = 0;r<STRs[I].Length;r++)
+                for(int r = 0;r<codes[i].Length;r++)
                 {
-                    tmp += String.Format("{0}{1}", (int)STRs[I][r], TwoChar);
+                    tmp += String.Format("{0}{1}", (int)codes[i][r], TwoChar);
                 }
 
-                STR += String.Format("{0}{1}", tmp, OneChar);
+                result += String.Format("{0}{1}", tmp, OneChar);
             }
 
-            return STR;
+            return result;
         }
 
-        static string _Parse(string str)
+        static string ToCharCodes(string str)
         {
-            string STR = "";
-            for(int I =0;I < str.Length;I++)
+            string result = "";
+            for(int i =0;i < str.Length;i++)
             {
-                STR += String.Format("{0}{1}", (int)str[I], OneChar);
+                result += String.Format("{0}{1}", (int)str[i], OneChar);
             }
-            return STR;
+            return result;
 
         }
 
         public static string ToString(string str)
         {
-            string stR = "";
+            string result = "";
 
-            string[] STRs = str.Split(OneChar);
+            string[] groups = str.Split(OneChar);
 
 
 
-            for(int I = 0;I < STRs.Length -1;I++)
+            for(int i = 0;i < groups.Length -1;i++)
             {
-                string IN = "";
+                string code = "";
 
-                string[] STR = STRs[I].Split(TwoChar);
+                string[] digitCodes = groups[i].Split(TwoChar);
 
-                for(int r = 0;r<STR.Length-1;r++)
+                for(int r = 0;r<digitCodes.Length-1;r++)
                 {
-                    int num = Int32.Parse(STR[r]);
+                    int num = Int32.Parse(digitCodes[r]);
 
-                    IN += ((char)num).ToString();
+                    code += ((char)num).ToString();
                 }
                 // The trailing empty group makes Int32.Parse("") throw and is skipped here; a
                 // malformed digit code above throws out of the method.
                 try
                 {
-                    stR += ((char)Int32.Parse(IN)).ToString();
+                    result += ((char)Int32.Parse(code)).ToString();
                 }
                 catch
                 {
@@ -72,7 +72,7 @@ namespace CreateNpcStalker
                 }
             }
 
-            return stR;
+            return result;
 
         }
 
