@@ -34,26 +34,26 @@ namespace CreateNpcStalker
             // Args('(', "a(b(c)d)e", ')') gives "b(c)d" and then "c". When SYM equals end, each
             // mark starts a capture, so the text between a closing mark and the next opening one
             // is returned too. Empty and whitespace-only captures are dropped.
-            string[] arg = new string[0];
+            string[] arg;
             List<string> TempArg = new List<string>();
             for (int i = 0; i < TEXT.Length; i++)
                 if (TEXT[i] == SYM)
                 {
-                    string T = "";
-                    int v = 0;
+                    string capture = "";
+                    int depth = 0;
                     for (int o = i + 1; o < TEXT.Length; o++)
                     {
                         if (SYM != end)
                         {
                             if (TEXT[o] == SYM)
-                                v += 1;
+                                depth += 1;
                             if (TEXT[o] != end)
-                                T += TEXT[o];
-                            else if (v <= 0) break;
+                                capture += TEXT[o];
+                            else if (depth <= 0) break;
                             else
                             {
-                                T += TEXT[o];
-                                v--;
+                                capture += TEXT[o];
+                                depth--;
                             }
                         }
                         else
@@ -61,21 +61,21 @@ namespace CreateNpcStalker
                             if (TEXT[o] == end)
                                 break;
                             else
-                                T += TEXT[o];
+                                capture += TEXT[o];
                         }
                     }
-                    TempArg.Add(T);
+                    TempArg.Add(capture);
                 }
-            List<string> ttt = new List<string>();
+            List<string> filled = new List<string>();
             for (int q = 0; q < TempArg.Count; q++)
             {
                 if (!String.IsNullOrWhiteSpace(TempArg[q]))
-                    ttt.Add(TempArg[q]);
+                    filled.Add(TempArg[q]);
             }
-            arg = new string[ttt.Count];
+            arg = new string[filled.Count];
             for (int i = 0; i < arg.Length; i++)
             {
-                arg[i] = ttt[i];
+                arg[i] = filled[i];
             }
             return arg;
         }
@@ -84,7 +84,7 @@ namespace CreateNpcStalker
         {
             // Strips only the leading run of symbols, so ("  ab ", ' ') gives "ab ". An empty
             // string, or one made only of symbols, gives "".
-            int countFirstSimvolos = 0;
+            int countFirstSymbols = 0;
             if (Text.Length > 0)
             {
                 if (Text[0] == symbols)
@@ -95,11 +95,11 @@ namespace CreateNpcStalker
                         {
                             break;
                         }
-                        else countFirstSimvolos++;
+                        else countFirstSymbols++;
                     }
                 }
 
-                Text = Text.Remove(0, countFirstSimvolos);
+                Text = Text.Remove(0, countFirstSymbols);
                 return Text;
             }
             else return "";
@@ -119,7 +119,7 @@ namespace CreateNpcStalker
         bool CheckFile(string pathFile, Encoding ecn)
         {
             // Any read failure, not only a missing file, gives false.
-            try { string text = File.ReadAllText(pathFile, ecn); return true; } catch { return false; }
+            try { File.ReadAllText(pathFile, ecn); return true; } catch { return false; }
         }
         public void OnlyNumberDouble(object sender, KeyPressEventArgs e)
         {
@@ -223,13 +223,13 @@ namespace CreateNpcStalker
                 // '|'. For "[spawn] \n wpn_pm", the list gets "wpn_pm" and the [spawn] part is
                 // skipped. That check ignores case and leading spaces. Leading spaces are also
                 // removed from the items shown.
-                string[] tt = (DataMain.GetCharacter().Supplies.Replace("\\n", "|").Split(new char[] { '|' }));
-                for (int i = 0; i < tt.Length; i++)
+                string[] supplies = (DataMain.GetCharacter().Supplies.Replace("\\n", "|").Split(new char[] { '|' }));
+                for (int i = 0; i < supplies.Length; i++)
                 {
-                    if (!(Main.DeleteStart(' ', tt[i].ToUpper()).StartsWith("[SPAWN]")) && !String.IsNullOrWhiteSpace(tt[i]))
+                    if (!(Main.DeleteStart(' ', supplies[i].ToUpper()).StartsWith("[SPAWN]")) && !String.IsNullOrWhiteSpace(supplies[i]))
                     {
-                        Console.WriteLine("--" + tt[i] + "--");
-                        listBox1.Items.Add(Main.DeleteStart(' ', tt[i]));
+                        Console.WriteLine("--" + supplies[i] + "--");
+                        listBox1.Items.Add(Main.DeleteStart(' ', supplies[i]));
                     }
                 }
                 for (int i = 0; i < DataMain.GetCharacter().Dialogs.Count; i++)
@@ -262,14 +262,14 @@ namespace CreateNpcStalker
             DataMain.GetCharacter().MaxMoney = MaxMoney.Value.ToString();
             if (Infinitive.Checked) DataMain.GetCharacter().infinitiveMoney = "1";
             else DataMain.GetCharacter().infinitiveMoney = "0";
-            List<string> temprt = new List<string>();
-            for (int i = 0; i < listBox1.Items.Count; i++) temprt.Add(listBox1.Items[i].ToString());
+            List<string> supplies = new List<string>();
+            for (int i = 0; i < listBox1.Items.Count; i++) supplies.Add(listBox1.Items[i].ToString());
             // Only the visible inventory entries are passed on. The spawn part is rebuilt by
             // WeaponData rather than taken from what was loaded.
-            DataMain.GetCharacter().Supplies = WeaponData.GetWeaponListWithSpawn(temprt);
-            List<string> temp = new List<string>();
-            for (int i = 0; i < listBox2.Items.Count; i++) temp.Add(listBox2.Items[i].ToString());
-            DataMain.GetCharacter().Dialogs = temp;
+            DataMain.GetCharacter().Supplies = WeaponData.GetWeaponListWithSpawn(supplies);
+            List<string> dialogs = new List<string>();
+            for (int i = 0; i < listBox2.Items.Count; i++) dialogs.Add(listBox2.Items[i].ToString());
+            DataMain.GetCharacter().Dialogs = dialogs;
             List<string> include = new List<string>();
             for (int i = 0; i < listBox3.Items.Count; i++) include.Add(listBox3.Items[i].ToString());
             DataMain.GetCharacter().Include = include;
