@@ -176,7 +176,7 @@ namespace CreateNpcStalker
 			/// The team argument sets Team_Default, not Team. NoRandom, Team and MapIcon stay null
 			/// here.
 			/// </summary>
-			public Character_Desc_Data(string id, string team, string Name, string Bio, string Icon, string clas, string Community, string Terrainsect, string rank, string reputation, string minMoney, string MaxMoney, string infinitivemoney, string Snd_Config, string crouptType, string visual, string weaponSupplies, List<string> dialogs, List<string> include)
+			public Character_Desc_Data(string id, string team, string Name, string Bio, string Icon, string clas, string Community, string Terrainsect, string rank, string reputation, string minMoney, string MaxMoney, string infinitivemoney, string Snd_Config, string crouchType, string visual, string weaponSupplies, List<string> dialogs, List<string> include)
 			{
 				ID = id;
 				Team_Default = team;
@@ -192,7 +192,7 @@ namespace CreateNpcStalker
 				this.MaxMoney = MaxMoney;
 				infinitiveMoney = infinitivemoney;
 				this.Snd_Config = Snd_Config;
-				CrouchType = crouptType;
+				CrouchType = crouchType;
 				Visual = visual;
 				Supplies = weaponSupplies;
 				Dialogs = dialogs;
@@ -230,33 +230,27 @@ namespace CreateNpcStalker
 								// Whatever sits between "<map_icon" and ">" is kept raw and put
 								// back inside the opening tag on save. Example: <map_icon x="1"
 								// y="2"></map_icon> is stored as ` x="1" y="2"`.
-								string MapIcon = TSt2.Replace("<map_icon", "").Replace("</map_icon>", "").Replace(">", "");
-								Data.MapIcon = MapIcon;
+								Data.MapIcon = TSt2.Replace("<map_icon", "").Replace("</map_icon>", "").Replace(">", "");
 							}
 							if (TSt2.StartsWith("<team>"))
 							{
-								string team = TSt2.Replace("<team>", "").Replace("</team>", "");
-								Data.Team = team;
+								Data.Team = TSt2.Replace("<team>", "").Replace("</team>", "");
 							}
 							if (TSt2.StartsWith("<name>"))
 							{
-								string Name = TSt2.Replace("<name>", "").Replace("</name>", "");
-								Data.Name = Name;
+								Data.Name = TSt2.Replace("<name>", "").Replace("</name>", "");
 							}
 							if (TSt2.StartsWith("<icon>"))
 							{
-								string Icon = TSt2.Replace("<icon>", "").Replace("</icon>", "");
-								Data.Icon = Icon;
+								Data.Icon = TSt2.Replace("<icon>", "").Replace("</icon>", "");
 							}
 							if (TSt2.StartsWith("<bio>"))
 							{
-								string Bio = TSt2.Replace("<bio>", "").Replace("</bio>", "");
-								Data.Bio = Bio;
+								Data.Bio = TSt2.Replace("<bio>", "").Replace("</bio>", "");
 							}
 							if (TSt2.StartsWith("<class>"))
 							{
-								string _class = TSt2.Replace("<class>", "").Replace("</class>", "");
-								Data.ClassS = _class;
+								Data.ClassS = TSt2.Replace("<class>", "").Replace("</class>", "");
 							}
 							if (TSt2.StartsWith("<community>"))
 							{
@@ -270,25 +264,21 @@ namespace CreateNpcStalker
 								{
 									if (community.Split(' ')[1].StartsWith("<terrain_sect>"))
 									{
-										string terrainsect = community.Split(' ')[1].Replace("<terrain_sect>", "").Replace("</terrain_sect>", "");
-										Data.TerrainSect = terrainsect;
+										Data.TerrainSect = community.Split(' ')[1].Replace("<terrain_sect>", "").Replace("</terrain_sect>", "");
 									}
 								}
 							}
 							if (TSt2.StartsWith("<visual>"))
 							{
-								string visual = TSt2.Replace("<visual>", "").Replace("</visual>", "");
-								Data.Visual = visual;
+								Data.Visual = TSt2.Replace("<visual>", "").Replace("</visual>", "");
 							}
 							if (TSt2.StartsWith("<rank>"))
 							{
-								string rank = TSt2.Replace("<rank>", "").Replace("</rank>", "");
-								Data.Rank = rank;
+								Data.Rank = TSt2.Replace("<rank>", "").Replace("</rank>", "");
 							}
 							if (TSt2.StartsWith("<reputation>"))
 							{
-								string reputation = TSt2.Replace("<reputation>", "").Replace("</reputation>", "");
-								Data.Reputation = reputation;
+								Data.Reputation = TSt2.Replace("<reputation>", "").Replace("</reputation>", "");
 							}
 							if (TSt2.StartsWith("<money"))
 							{
@@ -311,13 +301,11 @@ namespace CreateNpcStalker
 							}
 							if (TSt2.StartsWith("<snd_config>"))
 							{
-								string snd_config = TSt2.Replace("<snd_config>", "").Replace("</snd_config>", "");
-								Data.Snd_Config = snd_config;
+								Data.Snd_Config = TSt2.Replace("<snd_config>", "").Replace("</snd_config>", "");
 							}
 							if (TSt2.StartsWith("<crouch_type>"))
 							{
-								string crouch_type = TSt2.Replace("<crouch_type>", "").Replace("</crouch_type>", "");
-								Data.CrouchType = crouch_type;
+								Data.CrouchType = TSt2.Replace("<crouch_type>", "").Replace("</crouch_type>", "");
 							}
 							if (TSt2.StartsWith("<supplies>"))
 							{

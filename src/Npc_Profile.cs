@@ -23,8 +23,7 @@ namespace CreateNpcStalker
         }
         public void AddDataNpc(string ID,string classCharacter,string specific)
         {
-            DataNpcProfile data = new DataNpcProfile(ID, classCharacter, specific);
-            DataNpcs.Add(data);
+            DataNpcs.Add(new DataNpcProfile(ID, classCharacter, specific));
         }
         public string Save()
         {
@@ -99,8 +98,7 @@ namespace CreateNpcStalker
                             if (temp.StartsWith("</character>"))
                                 break;
                         }
-                        DataNpcProfile datas = new DataNpcProfile(ID, Class, specific);
-                        data.Add(datas);
+                        data.Add(new DataNpcProfile(ID, Class, specific));
                     }
                 }
                 return data;

@@ -59,8 +59,7 @@ namespace CreateNpcStalker
                 {
                     // The rest of the segment is handed to GetMainFiles, which splits it again on
                     // '§'.
-                    string tmp = Splitted[i].Replace("PP:","");
-                    project.Paths = PathsMainFiles.GetMainFiles(tmp);
+                    project.Paths = PathsMainFiles.GetMainFiles(Splitted[i].Replace("PP:",""));
                 }
                 if (Splitted[i].StartsWith("PL:"))
                 {

@@ -112,31 +112,26 @@ namespace CreateNpcStalker
                                 // Takes the text after the first '=' only, so anything after a
                                 // second '=' is dropped. Example: "spec_rank = novice" gives "
                                 // novice", which is passed to Main.DeleteStart.
-                                string tmp_cur = cur_tmp.Split('=')[1];
-                                character = Main.DeleteStart(' ', tmp_cur);
+                                character = Main.DeleteStart(' ', cur_tmp.Split('=')[1]);
                             }
                             if(cur_tmp.StartsWith("spec_rank"))
                             {
-                                string tmp_cur = cur_tmp.Split('=')[1];
-                                spec_rank = Main.DeleteStart(' ', tmp_cur);
+                                spec_rank = Main.DeleteStart(' ', cur_tmp.Split('=')[1]);
                             }
                             if (cur_tmp.StartsWith("community"))
                             {
-                                string tmp_cur = cur_tmp.Split('=')[1];
-                                community = Main.DeleteStart(' ', tmp_cur);
+                                community = Main.DeleteStart(' ', cur_tmp.Split('=')[1]);
                             }
                             if (cur_tmp.StartsWith("custom_data"))
                             {
-                                string tmp_cur = cur_tmp.Split('=')[1];
-                                custom_data = Main.DeleteStart(' ', tmp_cur);
+                                custom_data = Main.DeleteStart(' ', cur_tmp.Split('=')[1]);
                             }
                             if(cur_tmp.StartsWith("["))
                             {
                                 break;
                             }
                         }
-                        Data_Sections sections = new Data_Sections(id,parent,spawn,character,spec_rank,community,custom_data);
-                        data.Add(sections);
+                        data.Add(new Data_Sections(id,parent,spawn,character,spec_rank,community,custom_data));
                     }
                 }
 
