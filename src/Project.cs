@@ -8,7 +8,7 @@ namespace CreateNpcStalker
     /// </summary>
     public class Project
     {
-        //путь к g.a.m.e.d.a.t.a
+        //путь к gamedata
         public string PathGamedata;
         //имя проекта
         public string Name;
